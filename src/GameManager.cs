@@ -59,13 +59,11 @@ public class GameManager : MonoBehaviour {
 		}
 
 		if (Killed == 15 && Application.loadedLevel == 4){ //if user achieved all criteria
-			Time.timeScale = 0f;
-			GameObject.Find("Fighter").SetActive(false); //stop the user ship
 			PlayerPrefs.SetString ("level4cleared", "True"); //save level cleared status
 			PlayerPrefs.Save();
 			GameObject.Find("Fighter").SetActive(false); //stop the user ship
 			// The final stage has no next button; GameOver is scheduled instead so the best score
-			// is saved.
+			// is saved. Time is not paused here, as Invoke waits on game time.
 			Invoke("GameOver", 6f); //invoke game over 6 second later
 		}
 

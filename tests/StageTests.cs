@@ -50,6 +50,20 @@ public class StageTests : GameTest {
 	}
 
 	[Fact]
+	public void FinalStageEndsInGameOverSixSecondsLater(){
+		Start(4);
+		for (int kill = 0; kill < 15; kill++)
+			Scenes.Kill(true);
+		Engine.Frame();
+		Assert.Equal("True", PlayerPrefs.GetString("level4cleared"));
+		Assert.DoesNotContain("Fighter", Active());
+		Assert.True(Drew("label \"CONGRATES!!! YOU COMPLETE ALL THE LEVELS\""));
+		Assert.DoesNotContain("bestscore", Output(() => Engine.Run(5.9f)));
+		Assert.Contains("bestscore is = 3750", Output(() => Engine.Run(0.1f)));
+		Assert.Equal(3750, PlayerPrefs.GetInt("bestScore"));
+	}
+
+	[Fact]
 	public void GameOverShowsOneInterstitialAndSavesABetterScore(){
 		Start(2);
 		GameManager.Score = 900;
