@@ -98,10 +98,11 @@ namespace UnityEngine
 			}
 		}
 
+		// Behaviours on active objects: one switched on later gets its Start then.
 		static List<MonoBehaviour> Behaviours()
 		{
 			List<MonoBehaviour> list = new List<MonoBehaviour>();
-			foreach (GameObject go in objects)
+			foreach (GameObject go in objects.FindAll(go => go.activeSelf))
 				foreach (Component c in go.components)
 					if (c is MonoBehaviour)
 						list.Add((MonoBehaviour)c);
