@@ -83,8 +83,7 @@ namespace UnityEngine
 				if (p.due <= gameTime + 1e-4)
 				{
 					invokes.Remove(p);
-					if (p.target)
-						Call(p.target, p.method);
+					Call(p.target, p.method);
 				}
 			}
 			foreach (MonoBehaviour b in Behaviours())
