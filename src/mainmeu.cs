@@ -106,6 +106,7 @@ public class Mainmeu : MonoBehaviour {
 		if(Input.GetKeyDown(KeyCode.Escape)) // when escepe key pressed 
 		{
 		  isQuit = !isQuit; 	// isQuit is made oppocit to previous bool
+		  if(!isQuit) Time.timeScale = 1; // closing resumes time, as No does, on any screen
 		}
 	
 	

@@ -57,6 +57,13 @@ public class MenuTests : GameTest {
 		Assert.Equal(1f, Time.timeScale);
 		Assert.True(Drew("button 4"));
 		Assert.False(Drew("texture exit"));
+		Press(4);
+		Press(32);
+		Engine.Key(KeyCode.Escape);
+		Engine.Key(KeyCode.Escape);
+		Press(16);
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale); //a level page does not restore time: the stage must not start frozen
 	}
 
 	[Fact]
