@@ -8,7 +8,7 @@ public class GameManager : MonoBehaviour {
 	public Texture level_comp; 
 	public float i;
 	public static int bestScore; //the best score
-	private bool dead_add = true;
+	private bool showAdOnGameOver = true;
 	public GameObject firetext;
 	
 	public AdmobVNTIS_Interstitial intestritial; 
@@ -149,15 +149,15 @@ public class GameManager : MonoBehaviour {
 
 		}
 	public void GameOver(){ //GameOver function
-		// dead_add limits the interstitial to one per scene load, while the best-score check below
-		// runs on every call.
-		if (dead_add) {
+		// showAdOnGameOver limits the interstitial to one per scene load, while the best-score
+		// check below runs on every call.
+		if (showAdOnGameOver) {
 			if (Application.platform != RuntimePlatform.WindowsEditor) //check whether the game is running in the Windows editor
 			{
 				//display interstitial when not running in the Windows editor
 				intestritial.showInterstitial();
 			}
-			dead_add = false;
+			showAdOnGameOver = false;
 		}
 		// The saved key is written only when the static bestScore is beaten.
 		if(Score>bestScore){ // if score is the highest then bestScore
